@@ -4,7 +4,7 @@ public class scoreMenuScript : MonoBehaviour {
 
 	bool animate;
 	public UnityEngine.UI.Text ScoreText;
-	float temp;
+	float shownScore;
 	
 	void Start () {
 		animate = false;
@@ -18,8 +18,8 @@ public class scoreMenuScript : MonoBehaviour {
 		if(animate){
 			// Lerp by deltaTime*3 eases toward the score; CeilToInt makes the shown value reach
 			// it.
-			temp=Mathf.Lerp(temp, playerControl.score, Time.deltaTime*3);
-			ScoreText.text=Mathf.CeilToInt(temp).ToString();
+			shownScore=Mathf.Lerp(shownScore, playerControl.score, Time.deltaTime*3);
+			ScoreText.text=Mathf.CeilToInt(shownScore).ToString();
 
 		}
 	}
