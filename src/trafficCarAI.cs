@@ -5,7 +5,7 @@ public class trafficCarAI : MonoBehaviour {
 	public Transform rayPoint;
 	Transform player;
 	float speed;
-	float tempSpeed;
+	float targetSpeed;
 	bool extra;
 	bool canMove = true;
 	float extraTime = 0.5f;
@@ -14,7 +14,7 @@ public class trafficCarAI : MonoBehaviour {
 	void Start() {
 		speed = 15;
 		// Integer Range gives 4 to 11; speed then decays from 15 toward this, one unit per second.
-		tempSpeed=Random.Range(4,12);
+		targetSpeed=Random.Range(4,12);
 		player=GameObject.FindWithTag("Player").transform;
 	}
 
@@ -28,7 +28,7 @@ public class trafficCarAI : MonoBehaviour {
 			return;
 		}
 		
-		if(speed>tempSpeed){
+		if(speed>targetSpeed){
 			speed-=Time.deltaTime;
 		}
 		
